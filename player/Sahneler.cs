@@ -85,6 +85,7 @@ public static class Sahneler
         for (int i = 0; i < 4; i++)
         {
             om.Hayvan[i] = Resim("Hayvan" + (i + 1), kalip, 0, 0, null).transform;
+            om.Hayvan[i].gameObject.AddComponent<HayvanSurukle>();
             GameObject gercek = Nesne("HayvanGercek" + (i + 1), om.Hayvan[i].gameObject);
             gercek.AddComponent<Animator>().enabled = false;
             om.HayvanGercek[i] = gercek.transform;

@@ -505,11 +505,10 @@ public class OyunManager : MonoBehaviour
         switch (kategori)
         {
             case 1:
-                int[] sayilar = new int[4];
+                int[] sayilar = new int[] { -1, -1, -1, -1 };
 
-                // Draws four different indices by rejection. A fresh int array is all zeros, so
-                // index 0 counts as already taken. It can never be drawn, and if the array has
-                // fewer than five entries this loop never ends.
+                // Draws four different indices by rejection. The array starts as -1s, which no
+                // index equals, so every index can be drawn.
                 for (int i = 0; i < 4;)
                 {
                     int e = UnityEngine.Random.Range(0, HayvanlarKabartma.Length);
@@ -565,7 +564,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 2:
-                int[] sayilar2 = new int[4];
+                int[] sayilar2 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -615,7 +614,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 3:
-                int[] sayilar3 = new int[4];
+                int[] sayilar3 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -663,7 +662,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 4:
-                int[] sayilar4 = new int[4];
+                int[] sayilar4 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -711,7 +710,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 5:
-                int[] sayilar5 = new int[4];
+                int[] sayilar5 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -760,7 +759,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 6:
-                int[] sayilar6 = new int[4];
+                int[] sayilar6 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -808,7 +807,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 7:
-                int[] sayilar7 = new int[4];
+                int[] sayilar7 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -856,7 +855,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 8:
-                int[] sayilar8 = new int[4];
+                int[] sayilar8 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -904,7 +903,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 9:
-                int[] sayilar9 = new int[4];
+                int[] sayilar9 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -952,7 +951,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 10:
-                int[] sayilar10 = new int[4];
+                int[] sayilar10 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -1001,7 +1000,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 11:
-                int[] sayilar11 = new int[4];
+                int[] sayilar11 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -1050,7 +1049,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
             case 12:
-                int[] sayilar12 = new int[4];
+                int[] sayilar12 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
@@ -1098,7 +1097,7 @@ public class OyunManager : MonoBehaviour
                 break;
 
                 case 13:
-                 int[] sayilar13 = new int[4];
+                 int[] sayilar13 = new int[] { -1, -1, -1, -1 };
 
                 for (int i = 0; i < 4;)
                 {
