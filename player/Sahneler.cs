@@ -107,6 +107,7 @@ public static class Sahneler
         for (int i = 0; i < 4; i++)
         {
             oy.oyuncak[i] = Resim("Oyuncak" + (i + 1), canvas, -300 + 200 * i, -200, oy.oyuncaklar[i]);
+            oy.oyuncak[i].gameObject.AddComponent<OyuncakSurukle>().oyun = oy;
             oy.kaplama[i] = Resim("Kaplama" + (i + 1), canvas, -300 + 200 * i, 200, oy.oyuncaklar[i]);
         }
         oy.levelname = Nesne("Level", canvas, 0, 400).AddComponent<Text>();

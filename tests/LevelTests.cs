@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -26,6 +27,63 @@ public class LevelTests : OyunTesti
         Assert.Equal(new[] { "oyuncaklar0", "oyuncaklar1", "oyuncaklar2", "oyuncaklar3" }, Resimler("Kaplama"));
         Komut("online");
         Assert.DoesNotContain("Interstitial", Komut(() => Bul<oyunana>("oyunana").ShowInterstitial()));
+    }
+
+    // Drags each toy onto the shape that shows its sprite.
+    private void Tamamla()
+    {
+        for (int i = 1; i <= 4; i++)
+        {
+            Komut("drag Oyuncak" + i + " Kaplama" + (1 + Array.IndexOf(Resimler("Kaplama"), Bul<Image>("Oyuncak" + i).sprite.name)));
+        }
+    }
+
+    [Fact]
+    public void J11_MatchingFourToysCompletesTheLevel()
+    {
+        PlayerPrefs.SetInt("Level", 5);
+        Baslat(1);
+        Transform oyuncak = Bul<Transform>("Oyuncak1");
+        Vector3 yeri = oyuncak.position;
+        Komut("drag Oyuncak1 Kaplama1");
+        Assert.Equal(0f, Vector3.Distance(yeri, oyuncak.position));
+        Assert.Equal(0, oyunana.levelsayaci);
+
+        Komut("drag Oyuncak1 Kaplama4");
+        Assert.Equal(0f, Vector3.Distance(Bul<Transform>("Kaplama4").position, oyuncak.position));
+        Assert.Equal(1, oyunana.levelsayaci);
+        Komut("drag Oyuncak1 Kaplama1");
+        Assert.Equal(1, oyunana.levelsayaci);
+
+        Tamamla();
+        Assert.Equal(4, oyunana.levelsayaci);
+        Assert.Equal(Enumerable.Range(1, 8).Select(k => "Balon" + k), Adlar(GameObject.Find("Canvas")).Where(a => a.StartsWith("Balon")));
+        Komut("wait 3");
+        Assert.DoesNotContain(Adlar(GameObject.Find("Canvas")), a => a.StartsWith("Balon"));
+        Assert.Equal("Interstitial shown YOUR_GAME_INTERSTITIAL_AD_UNIT_ID\nLoadScene 2\nBanner shown YOUR_BANNER_AD_UNIT_ID\n", Komut("wait 1"));
+        Assert.Equal(6, PlayerPrefs.GetInt("Level"));
+
+        Assert.Contains("\n  Level \"Level 6\"\n", Komut("click Next", "look"));
+        Assert.Equal(0, oyunana.levelsayaci);
+
+        Komut("offline");
+        Baslat(1);
+        Tamamla();
+        Assert.Equal("LoadScene 2\n", Komut("wait 4"));
+    }
+
+    [Fact]
+    public void J4_ABalloonPopsInTheLevelAndTheCleanUpSkipsIt()
+    {
+        PlayerPrefs.SetInt("Level", 2);
+        Baslat(1);
+        Tamamla();
+        Assert.Equal("", Komut("click Balon2"));
+        PlayerPrefs.SetInt("ses", 1);
+        Assert.Equal("PlayOneShot sesklip\n", Komut("click Balon5"));
+        Assert.Equal(new[] { "Balon1", "Balon3", "Balon4", "Balon6", "Balon7", "Balon8" }, Adlar(GameObject.Find("Canvas")).Where(a => a.StartsWith("Balon")));
+        Komut("wait 3");
+        Assert.DoesNotContain(Adlar(GameObject.Find("Canvas")), a => a.StartsWith("Balon"));
     }
 
     [Fact]
