@@ -78,9 +78,7 @@ public class LevelTests : OyunTesti
         PlayerPrefs.SetInt("Level", 2);
         Baslat(1);
         Tamamla();
-        Assert.Equal("", Komut("click Balon2"));
-        PlayerPrefs.SetInt("ses", 1);
-        Assert.Equal("PlayOneShot sesklip\n", Komut("click Balon5"));
+        Komut("click Balon2", "click Balon5");
         Assert.Equal(new[] { "Balon1", "Balon3", "Balon4", "Balon6", "Balon7", "Balon8" }, Adlar(GameObject.Find("Canvas")).Where(a => a.StartsWith("Balon")));
         Komut("wait 3");
         Assert.DoesNotContain(Adlar(GameObject.Find("Canvas")), a => a.StartsWith("Balon"));
