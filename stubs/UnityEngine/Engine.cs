@@ -50,7 +50,7 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour m in davranislar)
             {
-                if (!m.basladi && m.enabled && !m.destroyed && m.gameObject.activeInHierarchy)
+                if (!m.basladi && m.Calisir)
                 {
                     m.basladi = true;
                     m.Cagir("Start");
@@ -64,7 +64,7 @@ namespace UnityEngine
             List<MonoBehaviour> davranislar = Uyandir();
             foreach (MonoBehaviour m in davranislar)
             {
-                if (m.basladi && m.enabled && !m.destroyed && m.gameObject.activeInHierarchy)
+                if (m.basladi && m.Calisir)
                 {
                     m.Cagir("Update");
                 }

@@ -219,6 +219,9 @@ namespace UnityEngine
     {
         internal bool uyandi, basladi;
 
+        // Enabled, not destroyed, and on an object active in the hierarchy: Start and Update run.
+        internal bool Calisir => enabled && !destroyed && gameObject.activeInHierarchy;
+
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             var c = new Coroutine { sahibi = this, adimlar = routine };
