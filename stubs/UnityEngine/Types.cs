@@ -3,6 +3,8 @@
 // printed, one line each; no rendering, physics or sound.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -91,16 +93,34 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Kept in memory for the run: scene loads keep it.</summary>
+    /// <summary>
+    /// Saved as on a device: one file in the program's output folder, read at first use and written
+    /// at each change, so scene loads and new starts keep it.
+    /// </summary>
     public static class PlayerPrefs
     {
-        private static readonly Dictionary<string, int> degerler = new Dictionary<string, int>();
+        private static readonly string dosya = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt");
+        private static Dictionary<string, int> degerler;
 
-        public static int GetInt(string key) => degerler.TryGetValue(key, out int v) ? v : 0;
+        private static Dictionary<string, int> Degerler => degerler ??= File.Exists(dosya)
+            ? File.ReadAllLines(dosya).Select(s => s.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+            : new Dictionary<string, int>();
 
-        public static void SetInt(string key, int value) => degerler[key] = value;
+        public static int GetInt(string key) => Degerler.TryGetValue(key, out int v) ? v : 0;
 
-        public static void DeleteAll() => degerler.Clear();
+        public static void SetInt(string key, int value)
+        {
+            Degerler[key] = value;
+            Yaz();
+        }
+
+        public static void DeleteAll()
+        {
+            Degerler.Clear();
+            Yaz();
+        }
+
+        private static void Yaz() => File.WriteAllLines(dosya, degerler.Select(d => d.Key + "=" + d.Value));
     }
 
     public static class Debug
