@@ -49,6 +49,8 @@ public class OyunManager : MonoBehaviour
 
     public static bool MenuB= true;
     public static bool BekleB = true;
+    // Set by Home and cleared when a celebration begins, so yeniLevel knows the player left it.
+    private bool menuyeDonuldu;
 
     public Sprite[] HayvanlarKabartma;
     public Sprite[] Hayvanlar;
@@ -456,6 +458,7 @@ public class OyunManager : MonoBehaviour
         hayvanlariyoket = true;
         BekleB = false;
         MenuB = true;
+        menuyeDonuldu = true;
 
         if (PlayerPrefs.GetInt("Rate") != 1)
         {
@@ -1264,6 +1267,7 @@ public class OyunManager : MonoBehaviour
     IEnumerator yeniLevel()
     {
         HomeTusu.interactable = false;
+        menuyeDonuldu = false;
 
         suankihayvan = 0;
         hayvanlariyoket = true;
@@ -1306,9 +1310,9 @@ public class OyunManager : MonoBehaviour
         hayvanlariyoket = false;
 
 
-        // If the player went Home during the celebration, MenuB is true here and no new round
-        // starts.
-        if (MenuB == false)
+        // If the player went Home during the celebration, no new round starts here, even when a
+        // category chosen since then has started its own.
+        if (MenuB == false && menuyeDonuldu == false)
         {
             StartCoroutine(Baslangic());
         }

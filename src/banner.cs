@@ -17,6 +17,15 @@ public class banner : MonoBehaviour
         }
     }
 
+    // The banner view outlives the scene unless destroyed, so each load would add one more.
+    void OnDestroy()
+    {
+        if (this.bannerView != null)
+        {
+            this.bannerView.Destroy();
+        }
+    }
+
     // Update is called once per frame
     void Update()
     {

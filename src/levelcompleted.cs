@@ -36,6 +36,15 @@ public class levelcompleted : MonoBehaviour {
             PlayerPrefs.SetInt("Level", PlayerPrefs.GetInt("Level") + 1);
         }
     }
+    // Each visit requests a new interstitial, so the one of this visit is released here.
+    void OnDestroy()
+    {
+        if (this.interstitial != null)
+        {
+            this.interstitial.Destroy();
+        }
+    }
+
     public void ShowInterstitial()
     {
         if (Application.internetReachability != NetworkReachability.NotReachable)

@@ -345,6 +345,9 @@ public class oyunana : MonoBehaviour {
     /// </summary>
     IEnumerator balonacik()
     {
+        // Back to 0 at once, so Update starts this only once for the four matches.
+        levelsayaci = 0;
+
         // Null checks are needed because a tapped balloon destroys itself in balonlar.Balon, and
         // Unity treats a destroyed object as null. Balon must hold at least 8 entries.
         if (Balon[0] != null)
@@ -423,6 +426,15 @@ public class oyunana : MonoBehaviour {
         // offline or not yet loaded.
         ShowInterstitial();
         SceneManager.LoadScene(2);
+    }
+
+    // Each level start requests a new interstitial, so the one of this play is released here.
+    void OnDestroy()
+    {
+        if (this.interstitial != null)
+        {
+            this.interstitial.Destroy();
+        }
     }
 
 

@@ -56,7 +56,6 @@ public class LevelTests : OyunTesti
         Assert.Equal(1, oyunana.levelsayaci);
 
         Tamamla();
-        Assert.Equal(4, oyunana.levelsayaci);
         Assert.Equal(Enumerable.Range(1, 8).Select(k => "Balon" + k), Adlar(GameObject.Find("Canvas")).Where(a => a.StartsWith("Balon")));
         Komut("wait 3");
         Assert.DoesNotContain(Adlar(GameObject.Find("Canvas")), a => a.StartsWith("Balon"));
@@ -106,7 +105,7 @@ public class LevelTests : OyunTesti
         Assert.Contains("\n  Level \"Level " + sonraki + "\"\n", Komut("click Next", "look"));
 
         Baslat(2);
-        Assert.StartsWith("LoadScene 0\n", Komut("click Menu"));
+        Assert.StartsWith("Banner destroyed YOUR_BANNER_AD_UNIT_ID\nLoadScene 0\n", Komut("click Menu"));
     }
 
     [Fact]

@@ -17,7 +17,7 @@ public class MenuTests : OyunTesti
         Assert.Equal(new[] { "Home" }, Adlar(OyunManager.CanvasS));
 
         Komut("offline");
-        Assert.DoesNotContain("Banner", Baslat(0));
+        Assert.DoesNotContain("Banner shown", Baslat(0));
     }
 
     [Fact]

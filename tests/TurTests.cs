@@ -95,6 +95,14 @@ public class TurTests : OyunTesti
         Assert.Contains("\nMenuCanvas\n", Komut("look"));
         Assert.DoesNotContain(Golgeler, g => g.activeSelf);
         Assert.Empty(Parcalar);
+
+        // A category chosen before the celebration ends gets one round, not a second from it.
+        Komut("click later");
+        Tamamla();
+        Komut("wait 2");
+        Bul<OyunManager>("OyunManager").Home();
+        Komut("click later", "click Kategori3", "wait 12");
+        Assert.Single(Parcalar);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads SDK (an ad service, not rebuilt): LoadAd makes the ad loaded,
-// and Show prints that it is shown with its ad unit id. Only the members that src/ calls.
+// Show prints that it is shown with its ad unit id, and Destroy releases it (a banner prints that it
+// is gone). Only the members that src/ calls.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -35,6 +36,8 @@ namespace GoogleMobileAds.Api
                 Console.WriteLine("Banner shown " + adUnitId);
             }
         }
+
+        public void Destroy() => Console.WriteLine("Banner destroyed " + adUnitId);
     }
 
     public class InterstitialAd
@@ -49,5 +52,7 @@ namespace GoogleMobileAds.Api
         public bool IsLoaded() => yuklendi;
 
         public void Show() => Console.WriteLine("Interstitial shown " + adUnitId);
+
+        public void Destroy() => yuklendi = false;
     }
 }

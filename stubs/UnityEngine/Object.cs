@@ -117,6 +117,10 @@ namespace UnityEngine
             Engine.objects.Remove(this);
             foreach (Component c in components)
             {
+                if (c is MonoBehaviour m && m.uyandi && !m.destroyed)
+                {
+                    m.Cagir("OnDestroy");
+                }
                 c.destroyed = true;
             }
             foreach (Transform t in transform.children)
