@@ -11,7 +11,7 @@ public class LevelTests : OyunTesti
         Enumerable.Range(1, 4).Select(k => Bul<Image>(ad + k).sprite.name).ToArray();
 
     [Fact]
-    public void J10_LevelStartsFromTheSavedLevel()
+    public void LevelStartsFromTheSavedLevel()
     {
         PlayerPrefs.SetInt("Level", 3);
         Baslat(1);
@@ -39,7 +39,7 @@ public class LevelTests : OyunTesti
     }
 
     [Fact]
-    public void J11_MatchingFourToysCompletesTheLevel()
+    public void MatchingFourToysCompletesTheLevel()
     {
         PlayerPrefs.SetInt("Level", 5);
         Baslat(1);
@@ -72,7 +72,7 @@ public class LevelTests : OyunTesti
     }
 
     [Fact]
-    public void J4_ABalloonPopsInTheLevelAndTheCleanUpSkipsIt()
+    public void ABalloonPopsInTheLevelAndTheCleanUpSkipsIt()
     {
         PlayerPrefs.SetInt("Level", 2);
         Baslat(1);
@@ -84,7 +84,7 @@ public class LevelTests : OyunTesti
     }
 
     [Fact]
-    public void J12_GeriAndTheBackKeyLoadTheMenu()
+    public void GeriAndTheBackKeyLoadTheMenu()
     {
         Baslat(1);
         Assert.Equal("PlayOneShot sesklip\nLoadScene 0\nBanner shown YOUR_BANNER_AD_UNIT_ID\n", Komut("click Geri", "look").Split("OyunManager\n")[0]);
@@ -95,7 +95,7 @@ public class LevelTests : OyunTesti
     [Theory]
     [InlineData(3, 4)]
     [InlineData(25, 1)]
-    public void J13_LevelCompleteMovesTheLevelOn(int level, int sonraki)
+    public void LevelCompleteMovesTheLevelOn(int level, int sonraki)
     {
         PlayerPrefs.SetInt("Level", level);
         Baslat(2);
@@ -109,7 +109,7 @@ public class LevelTests : OyunTesti
     }
 
     [Fact]
-    public void J13_NoInterstitialOffline()
+    public void NoInterstitialOffline()
     {
         Komut("offline");
         Baslat(2);

@@ -7,7 +7,7 @@ using Xunit;
 public class MenuTests : OyunTesti
 {
     [Fact]
-    public void J1_StartsAtTheMenuWithTheBannerOnlyOnline()
+    public void StartsAtTheMenuWithTheBannerOnlyOnline()
     {
         Assert.Contains("Banner shown YOUR_BANNER_AD_UNIT_ID", Baslat(0));
         string bak = Komut("look");
@@ -21,7 +21,7 @@ public class MenuTests : OyunTesti
     }
 
     [Fact]
-    public void J2_CategoryShowsFourDifferentItemsOneASecondThenThePiece()
+    public void CategoryShowsFourDifferentItemsOneASecondThenThePiece()
     {
         Baslat(0);
         Komut("click Kategori3", "wait 0.1");
@@ -56,7 +56,7 @@ public class MenuTests : OyunTesti
     }
 
     [Fact]
-    public void J5_SoundButtonSwapsSpriteAndMusicVolume()
+    public void SoundButtonSwapsSpriteAndMusicVolume()
     {
         Baslat(0);
         Assert.Contains("SesTus [SesKapali]", Komut("click SesTus", "look"));
@@ -66,7 +66,7 @@ public class MenuTests : OyunTesti
     }
 
     [Fact]
-    public void J6_HomeOpensTheRatingPromptThatBlocksTheCategories()
+    public void HomeOpensTheRatingPromptThatBlocksTheCategories()
     {
         Baslat(0);
         Komut("click Kategori2", "wait 1.1", "click Home");
@@ -88,7 +88,7 @@ public class MenuTests : OyunTesti
     [InlineData("rateB", 1)]
     [InlineData("later", 0)]
     [InlineData("never", 1)]
-    public void J7_RatingPromptAnswers(string cevap, int rate)
+    public void RatingPromptAnswers(string cevap, int rate)
     {
         Baslat(0);
         Komut("click Kategori5", "wait 1.1", "click Home");
@@ -102,7 +102,7 @@ public class MenuTests : OyunTesti
     }
 
     [Fact]
-    public void J8_MenuPagesOpen()
+    public void MenuPagesOpen()
     {
         Baslat(0);
         Assert.Equal(
@@ -113,7 +113,7 @@ public class MenuTests : OyunTesti
     }
 
     [Fact]
-    public void J9_BackKeyQuitsFromTheMenuOnly()
+    public void BackKeyQuitsFromTheMenuOnly()
     {
         Baslat(0);
         Komut("click Kategori6", "wait 1");

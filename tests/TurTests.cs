@@ -36,7 +36,7 @@ public class TurTests : OyunTesti
     }
 
     [Fact]
-    public void J3_MatchingFourPiecesCelebratesAndStartsTheNextRound()
+    public void MatchingFourPiecesCelebratesAndStartsTheNextRound()
     {
         Baslat(0);
         Komut("click Kategori2", "wait 4.1");
@@ -69,7 +69,7 @@ public class TurTests : OyunTesti
     }
 
     [Fact]
-    public void J3_NoInterstitialWithReklamYokOrOffline()
+    public void NoInterstitialWithReklamYokOrOffline()
     {
         PlayerPrefs.SetInt("ReklamYok", 1);
         Baslat(0);
@@ -84,7 +84,7 @@ public class TurTests : OyunTesti
     }
 
     [Fact]
-    public void J3_HomeDuringTheCelebrationKeepsTheMenu()
+    public void HomeDuringTheCelebrationKeepsTheMenu()
     {
         Baslat(0);
         Tamamla();
@@ -106,7 +106,7 @@ public class TurTests : OyunTesti
     }
 
     [Fact]
-    public void J4_ABalloonPopsWithTheClickSoundOnlyWhenSesIs1()
+    public void ABalloonPopsWithTheClickSoundOnlyWhenSesIs1()
     {
         Baslat(0);
         Tamamla();
