@@ -1281,16 +1281,16 @@ public class OyunManager : MonoBehaviour
             // Range with int arguments excludes the upper bound, so x is a whole number from -8 to
             // 7. Size is 150–249 units, also integer and exclusive. Gravity is a float from 0.05
             // to 0.2, inclusive.
-            float sayi = (UnityEngine.Random.Range(-8, 8));
-            Transform balon = Instantiate(Balon[0], new Vector3(sayi, 6 + (i / 4f), 0), Quaternion.Euler(0, 0, 0));
+            float x = UnityEngine.Random.Range(-8, 8);
+            Transform balon = Instantiate(Balon[0], new Vector3(x, 6 + (i / 4f), 0), Quaternion.Euler(0, 0, 0));
             balon.SetParent(Canvas.transform);
-            int sayi1 = UnityEngine.Random.Range(150, 250);
-            float sayi2 = UnityEngine.Random.Range(0.05f, 0.2f);
+            int boyut = UnityEngine.Random.Range(150, 250);
+            float yercekimi = UnityEngine.Random.Range(0.05f, 0.2f);
             // Scale is reset to 1 after parenting, and the random size goes into sizeDelta, so the
-            // balloon's size depends only on sayi1.
+            // balloon's size depends only on boyut.
             balon.gameObject.GetComponent<RectTransform>().localScale = new Vector2(1, 1);
-            balon.gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(sayi1, sayi1);
-            balon.gameObject.GetComponent<Rigidbody2D>().gravityScale = sayi2;
+            balon.gameObject.GetComponent<RectTransform>().sizeDelta = new Vector2(boyut, boyut);
+            balon.gameObject.GetComponent<Rigidbody2D>().gravityScale = yercekimi;
         }
 
         yield return new WaitForSeconds(7);
